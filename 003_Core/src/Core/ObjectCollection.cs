@@ -1,0 +1,9 @@
+namespace Core
+{
+   sealed class ObjectCollection : ItemListBase<ObjectData>
+   {
+      public ObjectCollection()
+      {
+      }
+   }
+}

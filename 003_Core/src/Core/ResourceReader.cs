@@ -1,0 +1,8 @@
+using OpenTK ;
+
+namespace Core
+{
+	internal sealed partial class ResourceReader
+	{
+	}
+}
