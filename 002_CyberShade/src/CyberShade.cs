@@ -1,6 +1,5 @@
 using OpenTK;
 using Xeno.Core;
-using Xeno.Nodes;
 namespace CyberShade
 {
     public class CyberShade : XenoApp

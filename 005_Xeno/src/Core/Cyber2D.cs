@@ -122,10 +122,13 @@ namespace Xeno.Core {
 			px -= mw;
 			py -= mh;
 			// Rebuilt for every corner.
-			Matrix4 p = Matrix4.CreatePerspectiveFieldOfView(MathHelper.DegreesToRadians(1), (float) XenoCore.DisplayWidth/(float) XenoCore.DisplayHeight, 0.1f, 100f);
+			// Pixels are square, so the aspect is 1.
+			Matrix4 p = Matrix4.CreatePerspectiveFieldOfView(MathHelper.DegreesToRadians(1), 1f, 0.1f, 100f);
 			
 
-			Vector3 np = Vector3.Transform(new Vector3(px, py, 20), q);
+			// The frame turns about its centre, placed p.M22 in front of the eye, where one unit
+			// projects to one pixel.
+			Vector3 np = Vector3.Transform(new Vector3(px, py, 0), q) - new Vector3(0, 0, p.M22);
 
 			np = Vector3.TransformPerspective(np, p);
 
@@ -144,23 +147,27 @@ namespace Xeno.Core {
     		GL.Color4(Cyber2D.Color);
 
 			// Texture
-    		tex.Bind(0);
+    		if (tex != null)
+    			tex.Bind(0);
+
+    		Vector2[] corners = ProjectFrame(pos, Rotation, 0);
 
     		// Build
     		GL.Begin(OpenTK.Graphics.OpenGL.BeginMode.Quads);
 			GL.TexCoord2(0f, 0f);
-			GL.Vertex2(pos.X, pos.Y);
+			GL.Vertex2(corners[0]);
 			// UVScale scales the far coordinates, e.g. 2 spans two texture widths across the quad.
 			GL.TexCoord2(1f*UVScale.X, 0f);
-			GL.Vertex2(pos.X+pos.Z, pos.Y);
+			GL.Vertex2(corners[1]);
 			GL.TexCoord2(1f*UVScale.X, 1f*UVScale.Y);
-			GL.Vertex2(pos.X+pos.Z, pos.Y+pos.W);
+			GL.Vertex2(corners[2]);
 			GL.TexCoord2(0f, 1f*UVScale.Y);
-			GL.Vertex2(pos.X, pos.Y+pos.W);
+			GL.Vertex2(corners[3]);
 			GL.End();
 
 			// Untexture
-			tex.Unbind(0);
+			if (tex != null)
+				tex.Unbind(0);
 
 			// Intransparency
 			Unbind();

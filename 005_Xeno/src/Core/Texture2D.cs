@@ -29,7 +29,7 @@ namespace Xeno.Core
             GL.GenTextures(1, out Texture);
             GL.BindTexture(TextureTarget.Texture2D, Texture);
 
-            GL.TexEnv(TextureEnvTarget.TextureEnv, TextureEnvParameter.TextureEnvMode, (float)TextureEnvMode.Replace);
+            GL.TexEnv(TextureEnvTarget.TextureEnv, TextureEnvParameter.TextureEnvMode, (float)TextureEnvMode.Modulate);
 
             GL.TexParameter(TextureTarget.Texture2D,
                 OpenTK.Graphics.OpenGL.TextureParameterName.TextureMinFilter,
@@ -81,7 +81,7 @@ namespace Xeno.Core
             GL.GenTextures(1, out Texture);
             GL.BindTexture(TextureTarget.Texture2D, Texture);
 
-            GL.TexEnv(TextureEnvTarget.TextureEnv, TextureEnvParameter.TextureEnvMode, (float)TextureEnvMode.Replace);
+            GL.TexEnv(TextureEnvTarget.TextureEnv, TextureEnvParameter.TextureEnvMode, (float)TextureEnvMode.Modulate);
 
             GL.TexParameter(TextureTarget.Texture2D,
                 OpenTK.Graphics.OpenGL.TextureParameterName.TextureMinFilter,
@@ -125,7 +125,7 @@ namespace Xeno.Core
                 {
                     Color incolor = TextureBitmap.GetPixel(i, j);
                     byte a = incolor.A;
-                    Color newcol = Color.FromArgb((int)incolor.R, (int)incolor.G, (int)incolor.B, (int)incolor.A);
+                    Color newcol = Color.FromArgb((int)incolor.A, (int)incolor.R, (int)incolor.G, (int)incolor.B);
                     finalBitmap.SetPixel(i, j, newcol);
                 }
             }
@@ -143,7 +143,7 @@ namespace Xeno.Core
             GL.GenTextures(1, out Texture);
             GL.BindTexture(TextureTarget.Texture2D, Texture);
 
-            GL.TexEnv(TextureEnvTarget.TextureEnv, TextureEnvParameter.TextureEnvMode, (float)TextureEnvMode.Replace);
+            GL.TexEnv(TextureEnvTarget.TextureEnv, TextureEnvParameter.TextureEnvMode, (float)TextureEnvMode.Modulate);
 
             GL.TexParameter(TextureTarget.Texture2D,
                 OpenTK.Graphics.OpenGL.TextureParameterName.TextureMinFilter,
@@ -152,9 +152,9 @@ namespace Xeno.Core
             GL.TexParameter(TextureTarget.Texture2D,
                 OpenTK.Graphics.OpenGL.TextureParameterName.TextureMagFilter,
                 (float)TextureMagFilter.Linear);
-            // Format32bppArgb stores bytes as B,G,R,A in memory but they are uploaded as Rgba.
+            // Format32bppArgb stores bytes as B,G,R,A in memory, so they are uploaded as Bgra.
             GL.TexImage2D(TextureTarget.Texture2D, 0, OpenTK.Graphics.OpenGL.PixelInternalFormat.Rgba, TextureBitmap.Width, TextureBitmap.Height, 0,
-                OpenTK.Graphics.OpenGL.PixelFormat.Rgba, PixelType.UnsignedByte, bmp_data.Scan0);
+                OpenTK.Graphics.OpenGL.PixelFormat.Bgra, PixelType.UnsignedByte, bmp_data.Scan0);
 
             // Now that our texture is loaded, we can set our width, height and type variables 
             // to the appropriate values.

@@ -8,7 +8,6 @@ using OpenTK;
 using OpenTK.Graphics.OpenGL;
 
 using Xeno.Core;
-using Xeno.Render;
 
 namespace Xeno.Module
 {
@@ -163,7 +162,7 @@ namespace Xeno.Module
 				float maxX, maxY, maxZ, minX, minY, minZ;
 				maxX = maxY = maxZ = minX = minY = minZ = 0;
 
-				Boolean firstrun = true;
+				bool firstrun = true;
 				foreach (XenoVertex v in Vertices) {
 					Vector3 pos = v.Position;
 

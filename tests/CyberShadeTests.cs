@@ -1,0 +1,35 @@
+using System;
+using System.Drawing;
+using Xunit;
+
+namespace Tests
+{
+    public class CyberShadeTests
+    {
+        [Fact]
+        public void DrawsTintedFramesAndCaption()
+        {
+            using (var game = new global::CyberShade.CyberShade(800, 600))
+            {
+                Harness.Start(game);
+                Bitmap shot = Harness.Frame(game);
+
+                // White paper tinted (0.2, 1, 1) at 65% over the black background.
+                Color paper = shot.GetPixel(50, 150);
+                Assert.InRange(paper.R, 30, 36);
+                Assert.InRange(paper.G, 163, 169);
+                Assert.InRange(paper.B, 163, 169);
+                // The second frame lies over the first from (80,80), the background beyond both.
+                Assert.True(shot.GetPixel(150, 150).G > paper.G + 30);
+                Assert.Equal(0, shot.GetPixel(300, 300).G);
+
+                int dark = 0;
+                for (int x = 30; x < 200; x++)
+                    for (int y = 30; y < 60; y++)
+                        if (shot.GetPixel(x, y).G < 100)
+                            dark++;
+                Assert.True(dark > 100, "caption pixels: " + dark);
+            }
+        }
+    }
+}
