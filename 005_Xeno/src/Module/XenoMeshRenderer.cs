@@ -101,7 +101,6 @@ namespace Xeno.Module
             XenoMaterial useMat = null;
 
             // Set the material - if material override is null (no override) then use default
-            // This code causes issues it seems.. some filters razzle label shaders
             if (XenoCore.MaterialOverride != null)
             {
                 useMat = XenoCore.MaterialOverride;
@@ -110,10 +109,6 @@ namespace Xeno.Module
             {
                 useMat = Material;
             }
-
-            // This assignment comes after the branch above and always sets the renderer's own
-            // material, so the override chosen there is not used.
-            useMat = Material;
 
             XenoDebug.AssertNull(useMat, "MeshRenderer.DoRender");
             XenoDebug.AssertNull(mesh, "XenoMod_MeshRenderer.DoRender");

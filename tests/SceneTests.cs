@@ -1,0 +1,90 @@
+using System;
+using System.Drawing;
+using OpenTK;
+using Xeno.Core;
+using Xeno.Module;
+using Xunit;
+using XenoExample;
+
+namespace Tests
+{
+    public class SceneTests
+    {
+        [Fact]
+        public void ExampleShowsLitPyramidAndImportedNode()
+        {
+            using (var app = new ExampleApp())
+            {
+                Harness.Start(app);
+                Bitmap shot = Harness.Frame(app);
+
+                Assert.Equal(0, shot.GetPixel(50, 50).R);
+                Color top = shot.GetPixel(400, 240), bottom = shot.GetPixel(400, 400);
+                Assert.True(top.R > 50 && bottom.R > 50);
+                // Lit: the shade changes across the face.
+                Assert.True(Math.Abs(top.R - bottom.R) > 10, top + " " + bottom);
+
+                Assert.Contains(app.Imported, app.RootNode().Nodes);
+                Assert.Equal("Content/Models/Ship.dae", app.Imported.Name);
+            }
+        }
+
+        [Fact]
+        public void PyramidHasBoundsAndNormals()
+        {
+            XenoNode node = XenoFactory.Mesh.Pyramid(XenoFactory.Node.Mesh("P", null), 2);
+            XenoMesh mesh = node.Mesh;
+            Assert.Equal(5, mesh.Vertices.Count);
+            Assert.Equal(6, mesh.Triangles.Count);
+            Assert.Equal(new Vector3(-2, 0, -2), mesh.BoundingBox[0]);
+            Assert.Equal(new Vector3(2, 2, 2), mesh.BoundingBox[1]);
+
+            mesh.UpdateNormals();
+            // Base corners keep the normal of the base triangles, which come last.
+            Assert.Equal(new Vector3(0, -1, 0), mesh.Vertices[1].Normal);
+            foreach (XenoVertex v in mesh.Vertices)
+                Assert.Equal(1, v.Normal.Length, 3);
+        }
+
+        [Fact]
+        public void ChildFollowsMovedParent()
+        {
+            var parent = new XenoNode("Parent");
+            var child = new XenoNode("Child", parent);
+            child.LocalPosition = new Vector3(1, 0, 0);
+            parent.LocalPosition = new Vector3(1, 2, 3);
+            parent.LocalRotation = Matrix4.CreateRotationY(MathHelper.PiOver2);
+
+            Vector3 world = child.WorldPosition;
+            Assert.Equal(1, world.X, 4);
+            Assert.Equal(2, world.Y, 4);
+            Assert.Equal(2, world.Z, 4);
+        }
+
+        [Fact]
+        public void AllWithTypeFindsModulesInSubtree()
+        {
+            var graph = new XenoGraph();
+            XenoNode group = XenoFactory.Node.PrepNode("Group", graph.RootNode);
+            XenoNode sun = XenoFactory.Light.Directional("Sun", group);
+            XenoFactory.Node.Mesh("Mesh", group);
+
+            Assert.Equal(new[] { sun }, graph.RootNode.AllWithType(typeof(XenoMod_Light)));
+            Assert.Same(graph, sun.GraphOwner);
+        }
+
+        [Fact]
+        public void ImporterTakesDaeAndRefusesOthers()
+        {
+            ResourceImporter.RegisterStandardImporters();
+            var parent = new XenoNode("Parent");
+
+            XenoNode imported = ResourceImporter.ImportResource("ship.DAE", parent);
+            Assert.Equal("ship.DAE", imported.Name);
+            Assert.Same(imported, parent.Nodes[0]);
+
+            Assert.Null(ResourceImporter.ImportResource("ship.obj", parent));
+            Assert.Single(parent.Nodes);
+        }
+    }
+}
