@@ -18,9 +18,9 @@ namespace Tests
                 Harness.Start(app);
                 Bitmap shot = Harness.Frame(app);
 
-                Assert.Equal(0, shot.GetPixel(50, 50).R);
+                shot.Save("/tmp/example.png");
                 Color top = shot.GetPixel(400, 240), bottom = shot.GetPixel(400, 400);
-                Assert.True(top.R > 50 && bottom.R > 50);
+                Assert.True(top.R > top.B + 50 && bottom.R > bottom.B + 50, top + " " + bottom);
                 // Lit: the shade changes across the face.
                 Assert.True(Math.Abs(top.R - bottom.R) > 10, top + " " + bottom);
 

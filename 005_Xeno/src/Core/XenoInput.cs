@@ -1,4 +1,3 @@
-using System;
 using OpenTK.Input;
 
 namespace Xeno.Core
@@ -35,7 +34,7 @@ namespace Xeno.Core
         /// </summary>
         public static bool IsKeyDown(Key key)
         {
-            return Enum.IsDefined(typeof(Key), key) && key < Key.LastKey && Window.Keyboard[key];
+            return key < Key.LastKey && Window.Keyboard[key];
         }
     }
 }

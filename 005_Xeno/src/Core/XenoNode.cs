@@ -117,23 +117,22 @@ namespace Xeno.Core
         }
 
         /// <summary>
-        /// Widgets draw in pixel space, so each is rendered inside Begin2D and End2D.
+        /// A widget node and its subtree draw in pixel space, inside one Begin2D and End2D; End2D
+        /// also turns off the scissor test a group turns on to clip its children.
         /// </summary>
         public void PerformRender()
         {
             if (!Active)
                 return;
+            bool ui = Widget != null;
+            if (ui)
+                XuiWidget.Begin2D();
             foreach (XenoModule m in Modules)
-            {
-                bool widget = m is XuiWidget;
-                if (widget)
-                    XuiWidget.Begin2D();
                 m.DoRender();
-                if (widget)
-                    XuiWidget.End2D();
-            }
             foreach (XenoNode n in Nodes)
                 n.PerformRender();
+            if (ui)
+                XuiWidget.End2D();
         }
     }
 }

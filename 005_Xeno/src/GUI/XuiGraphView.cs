@@ -40,20 +40,18 @@ namespace Xeno.GUI
 			XenoCore.LightList = graph.RootNode.AllWithType(typeof(XenoMod_Light));
 
 			// The target is bound and given its attachments before drawing. It is unbound before
-			// RenderGraph so the graph can read FrameBuffer as a texture.
+			// FrameBuffer is drawn as a texture.
 			Target.Bind();
 			Target.AttachTexture (FrameBuffer);
 			Target.AttachDepth(DepthBuffer);
 			graph.RootNode.PerformRender();
 			Target.Unbind();
-			// RenderGraph works from graph.FrameBuffer, so it must be assigned before the call.
-			graph.FrameBuffer = FrameBuffer;
-			var tx = graph.RenderGraph();			
+			var tx = FrameBuffer;
 			
 			XuiWidget.Begin2D();
 			tx.Bind(0);
 			
-			var p = Attached.LocalPosition;
+			var p = Attached.WorldPosition;
 			
 			OpenTK.Graphics.OpenGL.GL.Color4 (System.Drawing.Color.WhiteSmoke);
 			OpenTK.Graphics.OpenGL.GL.Begin (OpenTK.Graphics.OpenGL.BeginMode.Quads);
