@@ -24,8 +24,20 @@ namespace Tests
         public static void Start(XenoApp app)
         {
             app.Visible = true;
+            app.ProcessEvents();
             Call(app, "OnLoad", EventArgs.Empty);
             Call(app, "OnResize", EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Sends real X input with xdotool; "{w}" stands for the app's window.
+        /// </summary>
+        public static void Xdo(XenoApp app, string args)
+        {
+            var p = System.Diagnostics.Process.Start("xdotool", args.Replace("{w}", app.WindowInfo.Handle.ToString()));
+            p.WaitForExit();
+            // Gives the X server time to deliver the events.
+            System.Threading.Thread.Sleep(200);
         }
 
         public static Bitmap Frame(XenoApp app)
