@@ -40,11 +40,14 @@ namespace Tests
             System.Threading.Thread.Sleep(200);
         }
 
+        /// <summary>
+        /// Runs one update and render with no time passing, so frames repeat.
+        /// </summary>
         public static Bitmap Frame(XenoApp app)
         {
             app.ProcessEvents();
-            Call(app, "OnUpdateFrame", new FrameEventArgs(0.016));
-            Call(app, "OnRenderFrame", new FrameEventArgs(0.016));
+            Call(app, "OnUpdateFrame", new FrameEventArgs());
+            Call(app, "OnRenderFrame", new FrameEventArgs());
             int w = app.Width, h = app.Height;
             var shot = new Bitmap(w, h, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             var data = shot.LockBits(new Rectangle(0, 0, w, h), System.Drawing.Imaging.ImageLockMode.WriteOnly, shot.PixelFormat);

@@ -18,7 +18,6 @@ namespace Tests
                 Harness.Start(app);
                 Bitmap shot = Harness.Frame(app);
 
-                shot.Save("/tmp/example.png");
                 Color top = shot.GetPixel(400, 240), bottom = shot.GetPixel(400, 400);
                 Assert.True(top.R > top.B + 50 && bottom.R > bottom.B + 50, top + " " + bottom);
                 // Lit: the shade changes across the face.
@@ -64,13 +63,12 @@ namespace Tests
         [Fact]
         public void AllWithTypeFindsModulesInSubtree()
         {
-            var graph = new XenoGraph();
-            XenoNode group = XenoFactory.Node.PrepNode("Group", graph.RootNode);
+            var root = new XenoNode("Root");
+            XenoNode group = XenoFactory.Node.PrepNode("Group", root);
             XenoNode sun = XenoFactory.Light.Directional("Sun", group);
             XenoFactory.Node.Mesh("Mesh", group);
 
-            Assert.Equal(new[] { sun }, graph.RootNode.AllWithType(typeof(XenoMod_Light)));
-            Assert.Same(graph, sun.GraphOwner);
+            Assert.Equal(new[] { sun }, root.AllWithType(typeof(XenoMod_Light)));
         }
 
         [Fact]

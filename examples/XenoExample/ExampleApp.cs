@@ -14,10 +14,15 @@ namespace XenoExample
         public XenoNode Imported;
         public XenoNode Button, Field, Group, Selector, Grid, View;
         float Angle = 0;
+        string[] Args;
 
-        public ExampleApp()
+        /// <summary>
+        /// The words "dof" and "bloom" add those filters to the scene.
+        /// </summary>
+        public ExampleApp(params string[] args)
             : base(800, 600, "Xeno Example")
         {
+            Args = args;
         }
 
         public override void DoInit()
@@ -45,14 +50,23 @@ namespace XenoExample
             Pyramid = XenoFactory.Mesh.Pyramid(XenoFactory.Node.Mesh("Pyramid", root), 2);
             Pyramid.MeshRenderer.Material.DiffuseColor = new Vector4(1, 0.6f, 0.2f, 1);
 
-            // The graph view sets the light list to its graph's lights, so it comes last.
-            XenoGraph preview = new XenoGraph("Preview");
-            XenoFactory.Light.Directional("PreviewSun", preview.RootNode).LocalRotation = sun.LocalRotation;
-            XenoFactory.Mesh.Pyramid(XenoFactory.Node.Mesh("PreviewPyramid", preview.RootNode), 1);
-            View = XenoFactory.Xui.GraphView("View", root, new Vector2(20, 400), new Vector2(240, 180), preview);
-
             ResourceImporter.RegisterStandardImporters();
             Imported = ResourceImporter.ImportResource("Content/Models/Ship.dae", root);
+
+            if (Array.IndexOf(Args, "dof") >= 0)
+                XenoFactory.Filter.DepthOfField(XenoCore.CurrentScene, 256);
+            if (Array.IndexOf(Args, "bloom") >= 0)
+                XenoFactory.Filter.Bloom(XenoCore.CurrentScene, 256);
+
+            // Render targets do not nest, so the graph view, which renders into its own, stays out
+            // of a filtered scene. It sets the light list to its graph's lights, so it comes last.
+            if (Filters.Count == 0)
+            {
+                XenoGraph preview = new XenoGraph("Preview");
+                XenoFactory.Light.Directional("PreviewSun", preview.RootNode).LocalRotation = sun.LocalRotation;
+                XenoFactory.Mesh.Pyramid(XenoFactory.Node.Mesh("PreviewPyramid", preview.RootNode), 1);
+                View = XenoFactory.Xui.GraphView("View", root, new Vector2(20, 400), new Vector2(240, 180), preview);
+            }
         }
 
         public override void DoUpdate()
@@ -63,7 +77,7 @@ namespace XenoExample
 
         static void Main(string[] args)
         {
-            using (ExampleApp app = new ExampleApp())
+            using (ExampleApp app = new ExampleApp(args))
             {
                 app.Run();
             }

@@ -57,22 +57,26 @@ namespace QuantumEngine
 
         private void qButton1_MouseDown(object sender, MouseEventArgs e)
         {
-            
+            MousePress = true;
+            Invalidate();
         }
 
         private void qButton1_MouseUp(object sender, MouseEventArgs e)
         {
-            
+            MousePress = false;
+            Invalidate();
         }
 
         private void qButton1_MouseEnter(object sender, EventArgs e)
         {
-            
+            MouseOver = true;
+            Invalidate();
         }
 
         private void qButton1_MouseLeave(object sender, EventArgs e)
         {
-            
+            MouseOver = false;
+            Invalidate();
         }
 
         private void qButton1_Click(object sender, EventArgs e)

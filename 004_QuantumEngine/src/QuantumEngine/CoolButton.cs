@@ -26,7 +26,8 @@ namespace QuantumEngine
 
         private IContainer components;
         /// <summary>
-        /// Wires CoolButton_Paint; without it no picture or caption is drawn.
+        /// Wires CoolButton_Paint, without which no picture or caption is drawn, and the mouse
+        /// handlers that pick the picture.
         /// </summary>
         private void InitializeComponent()
         {
@@ -39,6 +40,10 @@ namespace QuantumEngine
             this.Name = "CoolButton";
             this.Size = new System.Drawing.Size(177, 61);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.CoolButton_Paint);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.qButton1_MouseDown);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.qButton1_MouseUp);
+            this.MouseEnter += new System.EventHandler(this.qButton1_MouseEnter);
+            this.MouseLeave += new System.EventHandler(this.qButton1_MouseLeave);
             this.ResumeLayout(false);
 
         }

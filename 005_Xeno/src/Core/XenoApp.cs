@@ -24,11 +24,13 @@ namespace Xeno.Core
 		
 		public static double FrameTime = 0.00;
 		
-        List<XenoFilter> filters;
+        /// <summary>
+        /// The filters of the current scene, which RenderGraph runs.
+        /// </summary>
         public List<XenoFilter> Filters
         {
-            get { return filters; }
-            set { filters = value; }
+            get { return XenoCore.CurrentScene.Filters; }
+            set { XenoCore.CurrentScene.Filters = value; }
         }
     
     	/// <summary>
@@ -174,11 +176,7 @@ namespace Xeno.Core
             if (Filters.Count > 0)
             {
                 DoPreRender();
-                XenoTexture2D tex = null;
-                foreach (XenoFilter filter in Filters)
-                {
-                    filter.PerformRender(Xeno.Core.XenoCore.CurrentScene, tex);
-                }
+                Xeno.Core.XenoCore.CurrentScene.RenderGraph();
             }
             else
             {

@@ -76,10 +76,6 @@ namespace Xeno.Core
 
 
 
-        /// <summary>
-        /// Target is not created here, so it must be set before RenderGraph is called with any
-        /// filters.
-        /// </summary>
         public XenoGraph()
         {
 			Name = "XenoGraph";
@@ -87,6 +83,7 @@ namespace Xeno.Core
             RootNode.GraphOwner = this;
             RootNode.Active = true;
 			ResetRoot();
+            Target = new XenoRenderTarget();
 		}
 
         public XenoGraph(string name)

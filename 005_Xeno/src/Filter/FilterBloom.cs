@@ -6,8 +6,8 @@ namespace Xeno.Filter {
         public Xeno.Core.XenoTexture2D Glow;
         public FilterBloom(int res) : base(res) {
             NeedsFrame = true;
-            // The blur runs at the internal resolution.
-            Glow = new Xeno.Core.XenoTexture2D(res, res);
+            // Sized to the display to match Output.
+            Glow = new Xeno.Core.XenoTexture2D((int)Xeno.Core.XenoCore.DisplayWidth, (int)Xeno.Core.XenoCore.DisplayHeight);
             FrameMat = new Xeno.Core.XenoMaterial("BloomMat", Xeno.Core.XenoMaterial.MaterialFlags.X2D);
             FrameMat.Effect = new Xeno.Core.XenoEffect("", "Content/Shader/XenoMaterial_Bloom.fragment");
             FrameMat.NormalMap = Glow;
