@@ -1,5 +1,6 @@
-using System;
 using System.Drawing;
+using OpenTK.Graphics.OpenGL;
+using Xeno.Core;
 using Xunit;
 
 namespace Tests
@@ -29,6 +30,23 @@ namespace Tests
                         if (shot.GetPixel(x, y).G < 100)
                             dark++;
                 Assert.True(dark > 100, "caption pixels: " + dark);
+            }
+        }
+
+        [Fact]
+        public void TextureKeepsBitmapColoursAndAlpha()
+        {
+            using (new XenoApp())
+            {
+                var bmp = new Bitmap(2, 1);
+                bmp.SetPixel(0, 0, Color.FromArgb(255, 10, 20, 30));
+                bmp.SetPixel(1, 0, Color.Transparent);
+                var tex = new XenoTexture2D(bmp);
+                var rgba = new byte[8];
+                tex.Bind(0);
+                GL.GetTexImage(TextureTarget.Texture2D, 0, OpenTK.Graphics.OpenGL.PixelFormat.Rgba, PixelType.UnsignedByte, rgba);
+                tex.Unbind(0);
+                Assert.Equal(new byte[] { 10, 20, 30, 255, 255, 255, 255, 0 }, rgba);
             }
         }
     }
