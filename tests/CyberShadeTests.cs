@@ -30,6 +30,14 @@ namespace Tests
                         if (shot.GetPixel(x, y).G < 100)
                             dark++;
                 Assert.True(dark > 100, "caption pixels: " + dark);
+
+                // A frame with no texture draws in plain colour.
+                Cyber2D.Begin();
+                Cyber2D.Frame(new OpenTK.Vector4(300, 300, 50, 50));
+                Cyber2D.End();
+                var rgba = new byte[4];
+                GL.ReadPixels(310, 600 - 310, 1, 1, OpenTK.Graphics.OpenGL.PixelFormat.Rgba, PixelType.UnsignedByte, rgba);
+                Assert.True(rgba[1] > 100, "frame green: " + rgba[1]);
             }
         }
 
@@ -47,6 +55,8 @@ namespace Tests
                 GL.GetTexImage(TextureTarget.Texture2D, 0, OpenTK.Graphics.OpenGL.PixelFormat.Rgba, PixelType.UnsignedByte, rgba);
                 tex.Unbind(0);
                 Assert.Equal(new byte[] { 10, 20, 30, 255, 255, 255, 255, 0 }, rgba);
+                // A missing file is reported to the caller.
+                Assert.Throws<System.IO.FileNotFoundException>(() => new XenoTexture2D("App/Art/Gui/Missing.jpg"));
             }
         }
     }

@@ -39,10 +39,21 @@ namespace Tests
             Assert.Equal(new Vector3(2, 2, 2), mesh.BoundingBox[1]);
 
             mesh.UpdateNormals();
-            // Base corners keep the normal of the base triangles, which come last.
-            Assert.Equal(new Vector3(0, -1, 0), mesh.Vertices[1].Normal);
+            // Shared vertices average their faces' normals, which all face outward.
+            Assert.Equal(0, (Vector3.UnitY - mesh.Vertices[0].Normal).Length, 4);
             foreach (XenoVertex v in mesh.Vertices)
+            {
                 Assert.Equal(1, v.Normal.Length, 3);
+                Assert.True(Vector3.Dot(v.Normal, v.Position - new Vector3(0, 0.5f, 0)) > 0, v.Normal.ToString());
+            }
+
+            // UVs that need a mirrored frame still give tangent x binormal along the normal.
+            var tri = new XenoMesh();
+            tri.AddVertices = new[] { new XenoVertex(Vector3.Zero, Vector3.Zero), new XenoVertex(Vector3.UnitX, Vector3.UnitX), new XenoVertex(Vector3.UnitY, Vector3.UnitY) };
+            tri.AddTriangle = new XenoTriangle(0, 1, 2);
+            tri.UpdateNormals();
+            XenoVertex c = tri.Vertices[0];
+            Assert.True(Vector3.Dot(Vector3.Cross(c.Tangent, c.BiNormal), c.Normal) > 0);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Linq;
+using OpenTK;
 using Xeno.Core;
 using Xeno.GUI;
 using Xunit;
@@ -36,6 +37,7 @@ namespace Tests
             {
                 Harness.Start(app);
                 var field = (XuiTextField)app.Field.Widget;
+                var other = (XuiTextField)XenoFactory.Xui.TextField("Other", app.RootNode(), "", new Vector2(300, 80), new Vector2(100, 24)).Widget;
                 Harness.Xdo(app, "mousemove --window {w} 60 90 mousedown 1");
                 Harness.Frame(app);
                 Assert.Same(field, XuiTextField.Active);
@@ -52,27 +54,37 @@ namespace Tests
                 // Held past the first delay, the key repeats.
                 System.Threading.Thread.Sleep(1000);
                 Harness.Frame(app);
-                Harness.Xdo(app, "keyup b");
-                Assert.Equal("BB", field.Text);
+                // Space and digits add their characters, shift adds nothing.
+                Harness.Xdo(app, "keyup b keydown space");
+                Harness.Frame(app);
+                Harness.Xdo(app, "keyup space keydown shift");
+                Harness.Frame(app);
+                Harness.Xdo(app, "keyup shift keydown 1");
+                Harness.Frame(app);
+                Harness.Xdo(app, "keyup 1");
+                Assert.Equal("BB 1", field.Text);
+                // Keys go to the Active field only.
+                Assert.Equal("", other.Text);
             }
         }
 
         [Fact]
-        public void SelectorCallsActionWithHoveredNode()
+        public void SelectorCallsActionWithClickedNode()
         {
             using (var app = new ExampleApp())
             {
                 Harness.Start(app);
-                // The root's label sits at the selector's corner (580, 20) plus 10.
-                Harness.Xdo(app, "mousemove --window {w} 600 35");
-                Harness.Frame(app);
-                Assert.Same(app.RootNode(), app.Grid.Widget.UserNode);
-
-                // Its toggle box opens it; the first child's label then comes 37 lower.
+                // The root's label sits at the selector's corner (580, 20) plus 10, and its toggle
+                // box left of that opens it; the first child's label then comes 37 lower.
                 Harness.Xdo(app, "mousemove --window {w} 585 35 mousedown 1");
                 Harness.Frame(app);
                 Harness.Xdo(app, "mouseup 1 mousemove --window {w} 630 72");
                 Harness.Frame(app);
+                // Hovering selects nothing; a click does.
+                Assert.Null(app.Grid.Widget.UserNode);
+                Harness.Xdo(app, "mousedown 1");
+                Harness.Frame(app);
+                Harness.Xdo(app, "mouseup 1");
                 Assert.Same(XenoCore.CurrentView, app.Grid.Widget.UserNode);
             }
         }
@@ -98,7 +110,12 @@ namespace Tests
             using (var app = new ExampleApp())
             {
                 Harness.Start(app);
+                // A second view of the graph, in a node moved 300 to the right.
+                XenoNode holder = XenoFactory.Node.PrepNode("Holder", app.RootNode());
+                holder.LocalPosition = new Vector3(300, 0, 0);
+                XenoFactory.Xui.GraphView("Moved", holder, new Vector2(20, 400), new Vector2(240, 180), ((XuiGraphView)app.View.Widget).Graph);
                 Bitmap shot = Harness.Frame(app);
+                Assert.Equal(0, shot.GetPixel(330, 410).R);
 
                 // The desktop's gradient lightens downwards.
                 Assert.True(shot.GetPixel(400, 5).R + 30 < shot.GetPixel(400, 595).R);

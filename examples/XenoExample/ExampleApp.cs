@@ -41,11 +41,11 @@ namespace XenoExample
             XenoFactory.Xui.Button("Clipped", Group, "Clipped", new Vector2(120, 60), new Vector2(140, 40));
             Selector = XenoFactory.Xui.GraphSelector("Selector", desktop, new Vector2(580, 20), new Vector2(200, 250), XenoCore.CurrentScene);
             Grid = XenoFactory.Xui.PropGrid("Properties", desktop, new Vector2(560, 290), new Vector2(230, 300));
-            // Hovering a node in the selector shows its properties.
+            // Clicking a node in the selector shows its properties.
             Selector.Widget.Action = (sender, code, node, x, y) => Grid.Widget.UserNode = node;
 
             XenoNode sun = XenoFactory.Light.Directional("Sun", root);
-            sun.LocalRotation = Matrix4.CreateRotationX(0.6f);
+            sun.LocalRotation = Matrix4.CreateRotationX(-0.6f);
 
             Pyramid = XenoFactory.Mesh.Pyramid(XenoFactory.Node.Mesh("Pyramid", root), 2);
             Pyramid.MeshRenderer.Material.DiffuseColor = new Vector4(1, 0.6f, 0.2f, 1);

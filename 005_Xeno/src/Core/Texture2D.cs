@@ -52,6 +52,7 @@ namespace Xeno.Core
 
             // Finally, we can unlock the bits.
             bmp.UnlockBits(bmp_data);
+            bmp.Dispose();
 
             // Unbinding and disabling texturing leave the GL state as it was found.
             GL.BindTexture(TextureTarget.Texture2D, 0);
@@ -102,6 +103,7 @@ namespace Xeno.Core
 
             // Finally, we can unlock the bits.
             bmp.UnlockBits(bmp_data);
+            bmp.Dispose();
 
             GL.BindTexture(TextureTarget.Texture2D, 0);
             GL.Disable(EnableCap.Texture2D);
@@ -164,6 +166,7 @@ namespace Xeno.Core
 
             // Finally, we can unlock the bits.
             TextureBitmap.UnlockBits(bmp_data);
+            TextureBitmap.Dispose();
 
             GL.BindTexture(TextureTarget.Texture2D, 0);
             GL.Disable(EnableCap.Texture2D);
@@ -171,15 +174,15 @@ namespace Xeno.Core
 
         public XenoTexture2D(string path)
         {
-            // A missing file ends the whole process with exit code -1 instead of throwing.
+            // A missing file throws to the caller.
             if (System.IO.File.Exists(path))
             {
-                Bitmap TextureBitmap = new Bitmap(path);
-                FromBits(TextureBitmap);
+                using (Bitmap TextureBitmap = new Bitmap(path))
+                    FromBits(TextureBitmap);
             }
             else
             {
-                System.Environment.Exit(-1);
+                throw new System.IO.FileNotFoundException("No texture file", path);
             }
         }
 

@@ -80,9 +80,11 @@ namespace Xeno.Core
 
         public override void ProduceSegment(List<XenoEffectParameter> pars)
         {
-            // PropFloatValue is joined with the current culture, so a locale using a decimal comma
-            // would write "0,5", which GLSL reads wrongly.
-            XenoFX.Code("const float " + PropNodeName + "_" + Out[0].ID + " = " + PropFloatValue + ";");
+            // Written with a decimal point whatever the culture, and with ".0" on whole numbers,
+            // which GLSL would read as ints.
+            string lit = PropFloatValue.ToString("R", System.Globalization.CultureInfo.InvariantCulture);
+            if (lit.IndexOfAny(new[] { '.', 'E' }) < 0) lit += ".0";
+            XenoFX.Code("const float " + PropNodeName + "_" + Out[0].ID + " = " + lit + ";");
         }
     }
     public class xOperatorMultiply : XenoEffectNode

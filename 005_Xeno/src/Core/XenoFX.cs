@@ -18,16 +18,23 @@ namespace Xeno.Core
 			// All writer state is static, so two conversions must not overlap.
 			_fs = new FileStream(path, FileMode.Create, FileAccess.Write);
 			_w = new StreamWriter (_fs);
-			WriteShader(m);
-			// WriteShader only fills the lists. WriteFile then emits PreCode, MainCode and
-			// PostCode in that order.
-			WriteFile();
-			// The writer is flushed before the stream closes so buffered text reaches the file.
-			_w.Flush();
-			_fs.Flush();
-			_fs.Close();
-			_w = null;
-			_fs = null;
+			try
+			{
+				WriteShader(m);
+				// WriteShader only fills the lists. WriteFile then emits PreCode, MainCode and
+				// PostCode in that order.
+				WriteFile();
+				// The writer is flushed before the stream closes so buffered text reaches the file.
+				_w.Flush();
+				_fs.Flush();
+			}
+			finally
+			{
+				// Closed and cleared even when the graph walk throws.
+				_fs.Close();
+				_w = null;
+				_fs = null;
+			}
 		}
 		
 		#region Internal_Bindings	

@@ -175,12 +175,12 @@ namespace Xeno.Core
                 //Create the triangles
                 XenoTriangle[] triangles = new XenoTriangle[6];
 
-                // The first four triangles fan out from the apex to each base edge, going round
-                // the base in order 1, 2, 3, 4.
-                triangles[0] = new XenoTriangle(0,1,2);
-                triangles[1] = new XenoTriangle(0,2,3);
-                triangles[2] = new XenoTriangle(0,3,4);
-                triangles[3] = new XenoTriangle(0,4,1);
+                // The first four triangles fan out from the apex to each base edge, wound so that,
+                // like the base, they face outward.
+                triangles[0] = new XenoTriangle(0,2,1);
+                triangles[1] = new XenoTriangle(0,3,2);
+                triangles[2] = new XenoTriangle(0,4,3);
+                triangles[3] = new XenoTriangle(0,1,4);
                 // These two triangles split the square base along the diagonal from vertex 1 to
                 // vertex 3.
                 triangles[4] = new XenoTriangle(1,2,3);

@@ -101,9 +101,8 @@ namespace Xeno.GUI
 			}
 			Xeno.Core.XenoText.DrawText (ns.TextCache, (int)x, (int)y, Color.Chocolate);
 			
-			// Action fires on every frame the mouse is over the label, whether or not it is
-			// clicked.
-			if (mx >= x && my >= y && mx <= x+ns.TextCache.Width && my <= y+15)
+			// Action fires when the label is clicked.
+			if (hit && mx >= x && my >= y && mx <= x+ns.TextCache.Width && my <= y+15)
 			{
 				Action.Invoke(this, 0, node, 0,0);
 			}

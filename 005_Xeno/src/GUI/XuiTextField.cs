@@ -91,13 +91,20 @@ namespace Xeno.GUI {
 					}
 					break;
 				default:
+					// Letters add their name, so Key.A adds "A"; digits and space add their
+					// character, and other keys add nothing.
+					string ch = key >= OpenTK.Input.Key.A && key <= OpenTK.Input.Key.Z ? key.ToString()
+						: key >= OpenTK.Input.Key.Number0 && key <= OpenTK.Input.Key.Number9 ? ((int)(key - OpenTK.Input.Key.Number0)).ToString()
+						: key >= OpenTK.Input.Key.Keypad0 && key <= OpenTK.Input.Key.Keypad9 ? ((int)(key - OpenTK.Input.Key.Keypad0)).ToString()
+						: key == OpenTK.Input.Key.Space ? " " : "";
+					if (ch.Length == 0) {
+						break;
+					}
 					if (Text.Length == 0) { // need to rebake
-						// Keys are appended by enum name, so Key.A adds "A" and other keys add
-						// their whole name.
-						Text = (key).ToString();
+						Text = ch;
 						ActiveIndex = 1;
 					} else {
-						Text += (key).ToString();
+						Text += ch;
 						ActiveIndex++;
 					}
 					break;
@@ -112,8 +119,11 @@ namespace Xeno.GUI {
 				} else {
 					KeyOut[i] = false;
 				}
-				// Edge detection against the last update: new press, held, or released. Every
-				// field gets every key whether or not it is Active.
+				// Edge detection against the last update: new press, held, or released. Only the
+				// Active field gets keys.
+				if (Active != this) {
+					continue;
+				}
 				if (KeyOut[i]) {
 					if (!KeyIn[i]) {
 						KeyDown((OpenTK.Input.Key) i);

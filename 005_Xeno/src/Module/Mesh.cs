@@ -77,8 +77,8 @@ namespace Xeno.Module
 				vert.Normal	   = vert.Tangent = vert.BiNormal = OpenTK.Vector3.Zero;
 			}
 
-			// Counts triangles per vertex; C# already zeroes new arrays, and the counts are
-			// gathered but never read back.
+			// Counts triangles per vertex, so the summed vectors can be averaged; C# already
+			// zeroes new arrays.
 			int[] tally = new int[Vertices.Count];			// Keep track of how much the vertex occurs in triangles
 			for (int i = 0; i < Vertices.Count; i++) {
 				tally[i] = 0;
@@ -102,15 +102,21 @@ namespace Xeno.Module
 					Vertices[tri.V1].Position, Vertices[tri.V2].Position, Vertices[tri.V3].Position,	// Triangle vertex positions
 					Vertices[tri.V1].Tex0,   Vertices[tri.V2].Tex0,   Vertices[tri.V3].Tex0);			// Texcoord positions
 
-				// Each triangle overwrites its corners rather than summing, so a vertex shared by
-				// several triangles keeps the normal of the last one in list order.
-				Vertices[tri.V1].Normal = nor;	 Vertices[tri.V2].Normal = nor;   Vertices[tri.V3].Normal = nor;	//assigning normals
-				Vertices[tri.V1].Tangent = tan;  Vertices[tri.V2].Tangent = tan;  Vertices[tri.V3].Tangent = tan;	//assigning tangents
-				Vertices[tri.V1].BiNormal = bino;Vertices[tri.V2].BiNormal = bino;Vertices[tri.V3].BiNormal = bino;	//assigning bi-normals
+				// Each triangle adds to its corners, so a vertex shared by several triangles gets
+				// the average of their vectors below.
+				Vertices[tri.V1].Normal += nor;	 Vertices[tri.V2].Normal += nor;   Vertices[tri.V3].Normal += nor;	//assigning normals
+				Vertices[tri.V1].Tangent += tan;  Vertices[tri.V2].Tangent += tan;  Vertices[tri.V3].Tangent += tan;	//assigning tangents
+				Vertices[tri.V1].BiNormal += bino;Vertices[tri.V2].BiNormal += bino;Vertices[tri.V3].BiNormal += bino;	//assigning bi-normals
 
 				tally[tri.V1]++;
 				tally[tri.V2]++;
 				tally[tri.V3]++;
+			}
+			for (int i = 0; i < count; i++) {
+				if (tally[i] == 0) { continue; }
+				Vertices[i].Normal = Vector3.Normalize(Vertices[i].Normal / tally[i]);
+				Vertices[i].Tangent = Vector3.Normalize(Vertices[i].Tangent / tally[i]);
+				Vertices[i].BiNormal = Vector3.Normalize(Vertices[i].BiNormal / tally[i]);
 			}
 			// Runs after all triangles are processed, so flipping affects only normals; tangents
 			// and binormals keep their direction.
@@ -126,7 +132,7 @@ namespace Xeno.Module
 		internal void CalculateNormals(ref Vector3 normal, ref Vector3 tangent, ref Vector3 binormal, Vector3 vt1, Vector3 vt2, Vector3 vt3, Vector3 tc1, Vector3 tc2, Vector3 tc3) {
 			Vector3 side0 = vt1 - vt2;
 			Vector3 side1 = vt3 - vt1;
-			// Cross(vt3 - vt1, vt1 - vt2); for (0,0,0), (1,0,0), (0,1,0) this gives (0,0,-1). A
+			// Cross(vt3 - vt1, vt1 - vt2); for (0,0,0), (1,0,0), (0,1,0) this gives (0,0,1). A
 			// degenerate triangle gives a zero cross product and the normalized result is not a
 			// usable direction.
 			normal = Vector3.Cross(side1, side0);
@@ -145,10 +151,9 @@ namespace Xeno.Module
 
 
 			Vector3 tangentCross = Vector3.Cross(tangent, binormal);
-			// Forces tangent x binormal to point along the normal, so the frame stays right-handed
-			// even with mirrored texture coordinates.
+			// Flips the binormal so tangent x binormal points along the normal, and the frame
+			// stays right-handed even with mirrored texture coordinates.
 			if (Vector3.Dot(tangentCross, normal) < 0.0f) {
-				tangent = tangent * -1;
 				binormal = binormal * -1;
 			}
 			return;

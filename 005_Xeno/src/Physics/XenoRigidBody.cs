@@ -62,15 +62,15 @@ namespace Xeno.Physics
         }
 
         /// <summary>
-        /// Reads the physics transform and writes it as the node's local transform.
+        /// Reads the simulated transform and writes it as the node's local transform.
         /// </summary>
         public override void  DoUpdate()
         {
  	        Vector3 pos = Vector3.Zero;
-            PO.InitLocalTransform.GetPosition(ref pos);
+            PO.MainLocalTransform.GetPosition(ref pos);
             Attached.LocalPosition = pos;
             Matrix4 rot = Matrix4.Identity;
-            PO.InitLocalTransform.GetRotation(ref rot);
+            PO.MainLocalTransform.GetRotation(ref rot);
             Attached.LocalRotation = rot;
         }
 
