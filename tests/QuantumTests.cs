@@ -31,12 +31,12 @@ namespace Tests
             Assert.Equal(QuestKind.Direction, quest.Kind);
             Assert.Same(quest.NodeRoot, root.NodeRoot.Nodes[0]);
 
-            // A new actor under a taken name replaces the mapping and joins the list.
+            // A new actor under a taken name replaces the old one in the map and the list.
             GameObj other = new GameObj();
             other.Name = "Find the key";
             root[other.Name] = other;
             Assert.Same(other, root["Find the key"]);
-            Assert.Equal(2, root.Actors.Count);
+            Assert.Equal(new[] { other }, root.Actors);
         }
 
         [Fact]

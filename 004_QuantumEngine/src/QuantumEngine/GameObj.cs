@@ -77,9 +77,11 @@ namespace QuantumEngine
 			set 
 			{
 				// Dictionary.Add throws on a duplicate key, so an existing entry is removed first
-				// and the new value replaces it.
+				// and the new value replaces it, in the list as well.
 				if (this.ActorsMap.ContainsKey(name))
 				{
+					if (this.ActorsMap[name] != value)
+						this.Actors.Remove(this.ActorsMap[name]);
 					this.ActorsMap.Remove(name);
 				}
 				
@@ -101,6 +103,11 @@ namespace QuantumEngine
 				if (index >= this.Actors.Count)
 				{
 					this.Actors.Add(value);
+				}
+				else if (this.ActorsMap.ContainsKey(this.Actors[index].Name) && this.ActorsMap[this.Actors[index].Name] == this.Actors[index])
+				{
+					// The replaced actor's name no longer maps to it.
+					this.ActorsMap.Remove(this.Actors[index].Name);
 				}
 				this.Actors[index] = value;
 

@@ -915,8 +915,8 @@ namespace UnityEngine
 
             }
 
-            // MoveActor negates its argument again for the controller, so -3 here becomes a
-            // forward move of 3 units per second.
+            // MoveActor negates its argument again on both paths, so -3 here becomes a forward
+            // move of 3 units per second.
             MoveActor(-s);
         }
 
@@ -937,7 +937,7 @@ namespace UnityEngine
                 Debug.Log("Moving.");
 
             } else {
-                rigidbody.AddRelativeForce( new Vector3( 0, 0, s * MoveMod) );
+                rigidbody.AddRelativeForce( new Vector3( 0, 0, -s * MoveMod) );
             }
         }
 
@@ -1076,7 +1076,7 @@ namespace UnityEngine
                 if( t.particleEmitter == null )
                 {
                     RunningEmit.Remove(t);
-                    Destroy(t);
+                    Destroy(t.gameObject);
                     break;
                 }
             }
