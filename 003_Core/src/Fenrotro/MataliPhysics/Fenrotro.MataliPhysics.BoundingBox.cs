@@ -167,12 +167,12 @@ namespace Fenrotro.MataliPhysics
 			v2.Z = p.Normal.Z >= 0d ? this.Max.Z : this.Min.Z;
 			bool flag = Vector3.Dot(p.Normal, v) + p.D > 0d;
 			bool flag2 = Vector3.Dot(p.Normal, v2) + p.D < 0d;
-			// A positive signed distance is reported as Back and a negative one as Front; swapping
-			// them would invert every caller's result.
+			// A box wholly on the side the normal points to is in Front, one wholly on the other
+			// side is in Back.
 			if(flag)
-				return PlaneIntersectionType.Back;
-			if(flag2)
 				return PlaneIntersectionType.Front;
+			if(flag2)
+				return PlaneIntersectionType.Back;
 			return PlaneIntersectionType.Intersects;
 		}
 

@@ -197,7 +197,11 @@ namespace Fenrotro.MataliPhysics
 
             this.HostScene = scene;
 
-            this.DestructionModule.qt(this.SourceState.ass);
+            // A wrapper built with no native set has no destruction controller yet.
+            if (this.DestructionModule == null)
+                this.DestructionModule = new DestructionController(this.SourceState.ass);
+            else
+                this.DestructionModule.qt(this.SourceState.ass);
 
             //CursorController
             if (nativeIInternalControllers.ast != null)

@@ -29,10 +29,10 @@ namespace Fenrotro.MataliPhysics
             store.onItemAdded = new Core.ObjectBinding.ItemAddedHandler(AddObject);
             store.onItemRemoved = new Core.ObjectBinding.ItemRemovedHandler(RemoveObject);
 
-            // Objects already in the store are wrapped here in itemsByName order. An empty store
-            // leaves objectList empty.
+            // Objects already in the store are wrapped here in Index order, so each wrapper sits
+            // at its item's Index. An empty store leaves objectList empty.
             for (int i = 0; i < store.itemsByName.Count(); i++)
-                AddObject(store.itemsByName.GetAt(i));
+                AddObject(store.Find(i));
         }
 
         /// <summary>

@@ -66,12 +66,12 @@ namespace Fenrotro.MataliPhysics
             {
                 // Without a hit there is no object, so this returns null rather than indexing the
                 // manager.
-                if (this.PickState.asl() == null)
+                if (this.PickState.HitObject == null)
                     return null;
 
                 // The hit object is resolved through the scene's object manager by its index, so
                 // the returned wrapper is the scene's own instance, not a new one.
-                return this.HostScene.nativeIPhysicsScene.PhysicsObjectManager.Get(this.PickState.asl().Index);
+                return this.HostScene.nativeIPhysicsScene.PhysicsObjectManager.Get(this.PickState.HitObject.Index);
             }
         }
 
@@ -85,7 +85,7 @@ namespace Fenrotro.MataliPhysics
         /// </summary>
         public void GetHitRay(ref Ray hitRay)
         {
-            Core.HitRay resultRay = this.PickState.asl();
+            Core.HitRay resultRay = this.PickState.HitRay;
 
             hitRay.Position.X = resultRay.apc.X;
             hitRay.Position.Y = resultRay.apc.Y;
@@ -98,7 +98,7 @@ namespace Fenrotro.MataliPhysics
 
         public void GetHitPosition(ref OpenTK.Vector3 hitPosition)
         {
-            Core.FloatVector3 resultHitPostion = this.PickState.asl();
+            Core.FloatVector3 resultHitPostion = this.PickState.HitPosition;
 
             hitPosition.X = resultHitPostion.X;
             hitPosition.Y = resultHitPostion.Y;

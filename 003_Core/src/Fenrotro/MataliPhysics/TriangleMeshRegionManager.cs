@@ -31,10 +31,10 @@ namespace Fenrotro.MataliPhysics
             store.onItemAdded = new Core.ObjectBinding.ItemAddedHandler(AddRegion);
             store.onItemRemoved = new Core.ObjectBinding.ItemRemovedHandler(RemoveRegion);
 
-            // Items already in the store are wrapped in itemsByName order. With an empty store the
-            // loop does nothing and regionList starts empty.
+            // Items already in the store are wrapped in Index order, so each wrapper sits at its
+            // item's Index. With an empty store the loop does nothing and regionList starts empty.
             for (int i = 0; i < store.itemsByName.Count(); i++)
-                AddRegion(store.itemsByName.GetAt(i));
+                AddRegion(store.Find(i));
         }
 
         /// <summary>
