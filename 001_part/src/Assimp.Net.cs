@@ -1230,8 +1230,8 @@ internal partial class Module1
     internal static unsafe int dwd(global::std.hp* self, global::std.hp* _Right)
     {
         ecv(self, _Right);
-        // The gap is counted in 4-byte steps, matching the aiColor4D** that cav takes as _Parg.
-        int retval = *(int*)((byte*)self + 8) - *(int*)((byte*)_Right + 8) >> 2;
+        // The gap is counted in 16-byte steps, the size of one aiColor4D (four floats).
+        int retval = *(int*)((byte*)self + 8) - *(int*)((byte*)_Right + 8) >> 4;
         return retval;
     }
 }
