@@ -83,7 +83,8 @@ namespace Xeno.Core
             // Written with a decimal point whatever the culture, and with ".0" on whole numbers,
             // which GLSL would read as ints.
             string lit = PropFloatValue.ToString("R", System.Globalization.CultureInfo.InvariantCulture);
-            if (lit.IndexOfAny(new[] { '.', 'E' }) < 0) lit += ".0";
+            if (lit.IndexOfAny(new[] { '.', 'E' }) < 0)
+                lit += ".0";
             XenoFX.Code("const float " + PropNodeName + "_" + Out[0].ID + " = " + lit + ";");
         }
     }

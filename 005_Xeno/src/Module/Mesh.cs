@@ -77,8 +77,8 @@ namespace Xeno.Module
 				vert.Normal	   = vert.Tangent = vert.BiNormal = OpenTK.Vector3.Zero;
 			}
 
-			// Counts triangles per vertex, so the summed vectors can be averaged; C# already
-			// zeroes new arrays.
+			// Counts triangles per vertex, so vertices no triangle uses are left alone below; C#
+			// already zeroes new arrays.
 			int[] tally = new int[Vertices.Count];			// Keep track of how much the vertex occurs in triangles
 			for (int i = 0; i < Vertices.Count; i++) {
 				tally[i] = 0;
@@ -112,11 +112,12 @@ namespace Xeno.Module
 				tally[tri.V2]++;
 				tally[tri.V3]++;
 			}
+			// Normalizing a sum gives its average's direction; unused vertices stay zero.
 			for (int i = 0; i < count; i++) {
 				if (tally[i] == 0) { continue; }
-				Vertices[i].Normal = Vector3.Normalize(Vertices[i].Normal / tally[i]);
-				Vertices[i].Tangent = Vector3.Normalize(Vertices[i].Tangent / tally[i]);
-				Vertices[i].BiNormal = Vector3.Normalize(Vertices[i].BiNormal / tally[i]);
+				Vertices[i].Normal = Vector3.Normalize(Vertices[i].Normal);
+				Vertices[i].Tangent = Vector3.Normalize(Vertices[i].Tangent);
+				Vertices[i].BiNormal = Vector3.Normalize(Vertices[i].BiNormal);
 			}
 			// Runs after all triangles are processed, so flipping affects only normals; tangents
 			// and binormals keep their direction.
